@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using FenreRo;
@@ -11,6 +12,7 @@ namespace GarsaTec.Froms
 {
     public class Tourist : Form
     {
+        private const string DtFormat = "dd.MM.yyyy";
         private readonly Pax _pax;
 
         private IContainer components;
@@ -68,9 +70,9 @@ namespace GarsaTec.Froms
 
                 txtFirsName.Text = pax.FirstName;
                 txtLastName.Text = pax.LastName;
-                // The birth date is shown as dd.MM.yyyy, and line 81 parses it back with the
-                // current culture.
-                txtBirthDay.Text = pax.DateOfBirth.ToString(@"dd.MM.yyyy");
+                // The birth date is shown in DtFormat, and Save parses it back with the same
+                // format.
+                txtBirthDay.Text = pax.DateOfBirth.ToString(DtFormat);
                 txtPassportNumber.Text = pax.PassportNumber;
             }
         }
@@ -79,10 +81,10 @@ namespace GarsaTec.Froms
         {
             _pax.FirstName = txtFirsName.Text.Trim();
             _pax.LastName = txtLastName.Text;
-            // DateTime.Parse uses the current culture and throws on text it cannot read. That
-            // happens before DialogResult or ValidTourist is set, so the fields above are already
-            // written to the record.
-            _pax.DateOfBirth = DateTime.Parse(txtBirthDay.Text);
+            // ParseExact reads DtFormat, the format the text was shown in, and throws on text
+            // that does not match. That happens before DialogResult or ValidTourist is set, so
+            // the fields above are already written to the record.
+            _pax.DateOfBirth = DateTime.ParseExact(txtBirthDay.Text, DtFormat, CultureInfo.CurrentCulture);
             _pax.SexId = ((ItemStruct) cmbSex.SelectedItem).Id;
             _pax.PassportNumber = txtPassportNumber.Text;
 

@@ -998,4 +998,254 @@ namespace FenreRo.xmlGateService {
             }
         }
     }
+    
+    [System.Runtime.Serialization.DataContractAttribute(Name="Connection", Namespace="http://schemas.datacontract.org/2004/07/xmlgate")]
+    public partial class Connection {
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Guid { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.DateTime ConnectionTime { get; set; }
+    }
+    
+    [System.Runtime.Serialization.DataContractAttribute(Name="Country", Namespace="http://schemas.datacontract.org/2004/07/xmlgate")]
+    public partial class Country {
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public int Id { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Title { get; set; }
+    }
+    
+    [System.Runtime.Serialization.DataContractAttribute(Name="Region", Namespace="http://schemas.datacontract.org/2004/07/xmlgate")]
+    public partial class Region {
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public int Id { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Title { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public int CountryId { get; set; }
+    }
+    
+    [System.Runtime.Serialization.DataContractAttribute(Name="City", Namespace="http://schemas.datacontract.org/2004/07/xmlgate")]
+    public partial class City {
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public int Id { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Title { get; set; }
+    }
+    
+    [System.Runtime.Serialization.DataContractAttribute(Name="ServiceType", Namespace="http://schemas.datacontract.org/2004/07/xmlgate")]
+    public partial class ServiceType {
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public int Id { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Title { get; set; }
+    }
+    
+    [System.Runtime.Serialization.DataContractAttribute(Name="HotelCategory", Namespace="http://schemas.datacontract.org/2004/07/xmlgate")]
+    public partial class HotelCategory {
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public int Id { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Title { get; set; }
+    }
+    
+    [System.Runtime.Serialization.DataContractAttribute(Name="RoomType", Namespace="http://schemas.datacontract.org/2004/07/xmlgate")]
+    public partial class RoomType {
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public int Id { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Title { get; set; }
+    }
+    
+    [System.Runtime.Serialization.DataContractAttribute(Name="RoomCategory", Namespace="http://schemas.datacontract.org/2004/07/xmlgate")]
+    public partial class RoomCategory {
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public int Id { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Title { get; set; }
+    }
+    
+    [System.Runtime.Serialization.DataContractAttribute(Name="Pansion", Namespace="http://schemas.datacontract.org/2004/07/xmlgate")]
+    public partial class Pansion {
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public int Id { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Title { get; set; }
+    }
+    
+    [System.Runtime.Serialization.DataContractAttribute(Name="Accommodation", Namespace="http://schemas.datacontract.org/2004/07/xmlgate")]
+    public partial class Accommodation {
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public int Id { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Title { get; set; }
+    }
+    
+    [System.Runtime.Serialization.DataContractAttribute(Name="Tariff", Namespace="http://schemas.datacontract.org/2004/07/xmlgate")]
+    public partial class Tariff {
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public int Id { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Title { get; set; }
+    }
+    
+    [System.Runtime.Serialization.DataContractAttribute(Name="Sex", Namespace="http://schemas.datacontract.org/2004/07/xmlgate")]
+    public partial class Sex {
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public int Id { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Description { get; set; }
+    }
+    
+    [System.Runtime.Serialization.DataContractAttribute(Name="Hotel", Namespace="http://schemas.datacontract.org/2004/07/xmlgate")]
+    public partial class Hotel {
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public int Id { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Title { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public int CityId { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public int RegionId { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public int HotelCategoryId { get; set; }
+    }
+    
+    [System.Runtime.Serialization.DataContractAttribute(Name="Pax", Namespace="http://schemas.datacontract.org/2004/07/xmlgate")]
+    public partial class Pax {
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Guid Id { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string FirstName { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string LastName { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.DateTime DateOfBirth { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public int SexId { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string PassportNumber { get; set; }
+    }
+    
+    [System.Runtime.Serialization.DataContractAttribute(Name="Service", Namespace="http://schemas.datacontract.org/2004/07/xmlgate")]
+    [System.Runtime.Serialization.KnownTypeAttribute(typeof(FenreRo.xmlGateService.BookingService))]
+    public partial class Service {
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string ReservationId { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Status { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public decimal Price { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string PriceAnalysis { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Currency { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Comments { get; set; }
+    }
+    
+    [System.Runtime.Serialization.DataContractAttribute(Name="BookingService", Namespace="http://schemas.datacontract.org/2004/07/xmlgate")]
+    public partial class BookingService : FenreRo.xmlGateService.Service {
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Guid Id { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.DateTime DateFrom { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.DateTime DateTo { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public int ServiceId { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Collections.Generic.List<System.Guid> ServicePax { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public int ServiceTypeId { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public int Subcode1 { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public int Subcode2 { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public int Subcode3 { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public int Subcode4 { get; set; }
+    }
+    
+    [System.Runtime.Serialization.DataContractAttribute(Name="AvailableBookingService", Namespace="http://schemas.datacontract.org/2004/07/xmlgate")]
+    public partial class AvailableBookingService : FenreRo.xmlGateService.BookingService {
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Availability { get; set; }
+    }
+    
+    [System.Runtime.Serialization.DataContractAttribute(Name="BookingAvailabilityRequest", Namespace="http://schemas.datacontract.org/2004/07/xmlgate")]
+    public partial class BookingAvailabilityRequest {
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Collections.Generic.List<FenreRo.xmlGateService.Pax> PaxList { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Collections.Generic.List<FenreRo.xmlGateService.BookingService> BookingServiceList { get; set; }
+    }
+    
+    [System.Runtime.Serialization.DataContractAttribute(Name="BookingAvailabilityResponse", Namespace="http://schemas.datacontract.org/2004/07/xmlgate")]
+    public partial class BookingAvailabilityResponse {
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Collections.Generic.List<FenreRo.xmlGateService.AvailableBookingService> BookingServiceList { get; set; }
+    }
+    
+    [System.Runtime.Serialization.DataContractAttribute(Name="Reservation", Namespace="http://schemas.datacontract.org/2004/07/xmlgate")]
+    public partial class Reservation {
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Code { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string Status { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.DateTime CreationDate { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.DateTime ConfirmationDate { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public string CreatedBy { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Collections.Generic.List<FenreRo.xmlGateService.Pax> PaxList { get; set; }
+        
+        [System.Runtime.Serialization.DataMemberAttribute()]
+        public System.Collections.Generic.List<FenreRo.xmlGateService.Service> Services { get; set; }
+    }
 }

@@ -4,7 +4,6 @@ namespace FenreRo.xmlGateService {
     using System.CodeDom.Compiler;
     using System.Threading.Tasks;
     using System.Collections.Generic;
-    using FenreRo.Xml;
     
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]

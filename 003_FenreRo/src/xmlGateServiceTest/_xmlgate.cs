@@ -3,7 +3,6 @@ namespace FenreRo.xmlGateServiceTest {
     using System.ServiceModel;
     using System.CodeDom.Compiler;
     using System.Threading.Tasks;
-    using FenreRo.Xml;
     
     
     [System.CodeDom.Compiler.GeneratedCodeAttribute("System.ServiceModel", "4.0.0.0")]
