@@ -15,6 +15,7 @@ namespace XmlGate
         /// <summary>The date that marks a date pair of GetReservationList as not used.</summary>
         private static readonly DateTime NotUsed = new DateTime(1753, 1, 1, 12, 0, 0);
 
+        /// <summary>The reservation statuses; a status id of GetReservationList is the index here plus one.</summary>
         private static readonly string[] Statuses = {"Confirmed", "On request"};
 
         /// <summary>The open sessions, each with its login.</summary>
