@@ -28,6 +28,11 @@ namespace GarsaTec.Froms
         {
             try
             {
+                // A session left open by an earlier try whose Main failed is ended first.
+                if (_serviceDal != null)
+                {
+                    _serviceDal.Dispose();
+                }
                 // The endpoint comes from App.config (BasicHttpBinding__xmlgate).
                 _serviceDal = new ServiceDal(txtLogin.Text, txtPassword.Text);
                 var main = new Main(this, _serviceDal);
