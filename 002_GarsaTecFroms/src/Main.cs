@@ -124,9 +124,9 @@ namespace GarsaTec.Froms
 
         /// <summary>
         /// Returns hotels for the selected cities, otherwise the selected regions, using -1 as the
-        /// category when zero or several categories are selected. Several categories are queried
-        /// one by one only on the region path. With a country but no region or city, an empty list
-        /// comes back; null is returned only when no country is selected, after the warning.
+        /// category when none is selected. Several categories are queried one by one. With a
+        /// country but no region or city, an empty list comes back; null is returned only when no
+        /// country is selected, after the warning.
         /// </summary>
         private List<Hotel> GetHotels()
         {
@@ -141,8 +141,18 @@ namespace GarsaTec.Froms
             if (lstCity.SelectedItem != null)
             {
                 var cities = lstCity.SelectedItems.Cast<City>().ToList();
-                hotels = _service.GetHotels(cities, hotelCategory);
-
+                if (lstHotelCategory.SelectedItems.Count > 1)
+                {
+                    foreach (var item in lstHotelCategory.SelectedItems)
+                    {
+                        hotelCategory = ((HotelCategory)item).Id;
+                        hotels.AddRange(_service.GetHotels(cities, hotelCategory));
+                    }
+                }
+                else
+                {
+                    hotels = _service.GetHotels(cities, hotelCategory);
+                }
             }
             else if (lstRegion.SelectedItem != null)
             {
@@ -173,6 +183,9 @@ namespace GarsaTec.Froms
         private void AddHotelsInGrid(List<Hotel> hotelList)
         {
             dgvHotelList.Rows.Clear();
+            // The clicked row is gone with the old rows, so a hotel must be clicked again.
+            _hotelRowIndex = -1;
+            btnBookingAvailability.Enabled = false;
             var newTableRows = new List<DataGridViewRow>();
 
             foreach (var hotel in hotelList)
@@ -209,9 +222,8 @@ namespace GarsaTec.Froms
         }
 
         /// <summary>
-        /// The search uses only the first selected region and the first selected city, even though
-        /// both lists allow multiple selection. Categories and selected hotel rows are all passed
-        /// on, and an empty hotel list is sent when no row is selected.
+        /// The search passes on all selected regions, cities, categories and hotel rows, and an
+        /// empty hotel list is sent when no row is selected.
         /// </summary>
         private void GetHotelAviability()
         {
@@ -225,12 +237,12 @@ namespace GarsaTec.Froms
             var regions = new List<int>();
             if (lstRegion.SelectedItem != null)
             {
-                regions.Add(((Region)lstRegion.SelectedItem).Id);
+                regions.AddRange(lstRegion.SelectedItems.Cast<Region>().Select(x => x.Id));
             }
             var cities = new List<int>();
             if (lstCity.SelectedItem != null)
             {
-                cities.Add(((City)lstCity.SelectedItem).Id);
+                cities.AddRange(lstCity.SelectedItems.Cast<City>().Select(x => x.Id));
             }
 
             var hotelCategory = new List<int>();
@@ -426,7 +438,7 @@ namespace GarsaTec.Froms
 
         private void btnBookingAvailability_Click(object sender, EventArgs e)
         {
-            // A negative index means no hotel row has been clicked yet (the constructor sets -1).
+            // A negative index means no hotel row has been clicked since the grid was filled.
             if (_hotelRowIndex < 0)
             {
                 return;

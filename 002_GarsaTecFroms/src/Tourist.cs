@@ -79,12 +79,18 @@ namespace GarsaTec.Froms
 
         private void btnSave_Click(object sender, EventArgs e)
         {
+            // The birth date is read in DtFormat, the format the text was shown in, before any
+            // field is written, so text that does not match leaves the record and the dialog as
+            // they are.
+            DateTime birthDay;
+            if (!DateTime.TryParseExact(txtBirthDay.Text, DtFormat, CultureInfo.CurrentCulture, DateTimeStyles.None, out birthDay))
+            {
+                MessageBox.Show("Birth Day must be " + DtFormat, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
+                return;
+            }
             _pax.FirstName = txtFirsName.Text.Trim();
             _pax.LastName = txtLastName.Text;
-            // ParseExact reads DtFormat, the format the text was shown in, and throws on text
-            // that does not match. That happens before DialogResult or ValidTourist is set, so
-            // the fields above are already written to the record.
-            _pax.DateOfBirth = DateTime.ParseExact(txtBirthDay.Text, DtFormat, CultureInfo.CurrentCulture);
+            _pax.DateOfBirth = birthDay;
             _pax.SexId = ((ItemStruct) cmbSex.SelectedItem).Id;
             _pax.PassportNumber = txtPassportNumber.Text;
 

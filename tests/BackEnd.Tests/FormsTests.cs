@@ -79,7 +79,12 @@ namespace BackEnd.Tests
                 var categories = Control<ListBox>(main, "lstHotelCategory");
                 categories.SelectedItem = categories.Items.Cast<HotelCategory>().First(x => x.Id == 3);
                 Assert.Equal(new[] {"1002", "1004"}, Column(hotels, 0));
+                // Several categories filter a city's hotels too.
+                Control<ListBox>(main, "lstCity").SetSelected(0, true);
+                categories.SetSelected(1, true);
+                Assert.Equal(new[] {"1002"}, Column(hotels, 0));
                 Raise(main, "btnUnselectHotelCategory_Click");
+                Raise(main, "btnUnselectCities_Click");
                 Assert.Equal(4, hotels.Rows.Count);
 
                 Raise(main, "btnUnselectRegion_Click");
@@ -109,6 +114,14 @@ namespace BackEnd.Tests
                 Assert.Equal("BB", prices.Rows[0].Cells[8].Value);
                 Assert.Equal("5*", prices.Rows[0].Cells[10].Value);
                 Assert.Equal("TRPL", prices.Rows[0].Cells[11].Value);
+
+                // Every selected region and city is asked: Heraklion's two hotels and Fira's one.
+                Control<ListBox>(main, "lstRegion").SetSelected(0, true);
+                var cities = Control<ListBox>(main, "lstCity");
+                cities.SetSelected(0, true);
+                cities.SetSelected(3, true);
+                Raise(main, "btnHotelsAvailability_Click");
+                Assert.Equal(new[] {"Caldera View", "Harbour Inn", "Knossos Palace"}, Column(prices, 1).Distinct().OrderBy(x => x));
             }
         }
 
@@ -142,6 +155,13 @@ namespace BackEnd.Tests
                 Assert.Equal(new[] {code}, Column(Control<DataGridView>(booking, "dataGridViewPrices"), 0));
                 Assert.Contains(dal.GetReservationsByCreateDate(DateTime.Today, DateTime.Today), x => x.Code == code);
                 booking.Close();
+
+                // A reloaded hotel grid drops the clicked row: row 2 is no longer Venetian Port.
+                var categories = Control<ListBox>(main, "lstHotelCategory");
+                categories.SelectedItem = categories.Items.Cast<HotelCategory>().First(x => x.Id == 3);
+                Raise(main, "btnBookingAvailability_Click");
+                Assert.False(Control<Button>(main, "btnBookingAvailability").Enabled);
+                Assert.Equal(row, prices.Rows.Cast<DataGridViewRow>().Single());
             }
         }
 
