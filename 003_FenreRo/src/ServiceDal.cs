@@ -32,14 +32,22 @@ namespace FenreRo {
         //Destructor
         ~ServiceDal()
         {
-            // Runs on the finalizer thread. An exception thrown by Disconnect here is not caught.
-            Disconnect();
+            // Runs on the finalizer thread, where an uncaught exception ends the process, so a
+            // failed disconnect is dropped here.
+            try
+            {
+                Disconnect();
+            }
+            catch (Exception)
+            {
+            }
         }
 
         //Dispose
         public void Dispose()
         {
             Disconnect();
+            _service.Close();
             // The session is already closed, so the finalizer has nothing left to do.
             GC.SuppressFinalize(this);
         }
@@ -59,8 +67,7 @@ namespace FenreRo {
                 // Uses the endpoint and binding from configuration. The other constructor builds
                 // them in code.
                 _service = new _xmlgateClient();
-                // Credentials are trimmed here, but the untrimmed values are kept for
-                // ReconnectIfNeed.
+                // Credentials are trimmed here and in ReconnectIfNeed.
                 _connection = _service.Connect(username.Trim(), password.Trim());
             }
             catch (Exception ex) {
@@ -128,7 +135,7 @@ namespace FenreRo {
         /// this method refresh the session. The rest use _connection as it is.
         /// </summary>
         private void ReconnectIfNeed() {
-            if ((DateTime.Now - _connection.ConnectionTime).TotalMinutes > 20) _connection = _service.Connect(_username, _password);
+            if ((DateTime.Now - _connection.ConnectionTime).TotalMinutes > 20) _connection = _service.Connect(_username.Trim(), _password.Trim());
         }
 
         public void Disconnect() {
@@ -355,8 +362,8 @@ namespace FenreRo {
                     BookingServiceList = new List<BookingService> {bookingService}
                 };
 
-                // The connection Guid is sent as-is, without a reconnect check. The same holds for
-                // every other method that uses _connection.Guid.
+                ReconnectIfNeed();
+                _connection.ConnectionTime = DateTime.Now;
                 var bookingAvailability = _service.GetBookingAvailability(new Guid(_connection.Guid), new List<BookingAvailabilityRequest> {bar}).ToList();
 
                 HotelInfo hotelInfo = new HotelInfo {
@@ -402,6 +409,8 @@ namespace FenreRo {
 
         public Reservation MakeBooking(List<BookingAvailabilityRequest> booking) {
             try {
+                ReconnectIfNeed();
+                _connection.ConnectionTime = DateTime.Now;
                 Reservation reservation = _service.MakeBooking(new Guid(_connection.Guid), booking);
                 return reservation;
             }
@@ -441,6 +450,8 @@ namespace FenreRo {
                     throw new ArgumentException("Set at minimum one region or one city");
                 }
 
+                ReconnectIfNeed();
+                _connection.ConnectionTime = DateTime.Now;
                 // The service expects category keys before hotel keys, which is the reverse of
                 // this method's parameter order.
                 var response = _service.GetHotelsAvailability(new Guid(_connection.Guid), stayFrom, stayTo, regionKeys, cityKeys, hotelCategoryKeys, hotelKeys, tourists);
@@ -466,6 +477,8 @@ namespace FenreRo {
 
         public List<HotelAvailabilityInfo> GetHotelAvailabilityInfo(List<int> regionIds, List<int> cityIds, List<int> hotelIds, DateTime dateFrom, DateTime dateUntil) {
             try {
+                ReconnectIfNeed();
+                _connection.ConnectionTime = DateTime.Now;
                 List<HotelAvailabilityInfo> response = _service.GetHotelsAvailabilityInfo(new Guid(_connection.Guid), regionIds, cityIds, hotelIds, dateFrom, dateUntil);
                 return response;
             }
@@ -480,6 +493,8 @@ namespace FenreRo {
         }
 
         public List<CostOffer> GetCostOffers(DateTime saleDate, int hotelId) {
+            ReconnectIfNeed();
+            _connection.ConnectionTime = DateTime.Now;
             var offers = _service.GetCostOffers(new Guid(_connection.Guid), saleDate, hotelId, -1);
 
             return offers;
@@ -487,6 +502,8 @@ namespace FenreRo {
 
         public CostOfferData GetCostOfferData(int costOfferId) {
             if (costOfferId < 0) throw new ArgumentException("invalid cost offer id argument");
+            ReconnectIfNeed();
+            _connection.ConnectionTime = DateTime.Now;
 
             CostOfferData costOfferData = _service.GetCostOfferData(new Guid(_connection.Guid), costOfferId);
 
@@ -501,6 +518,8 @@ namespace FenreRo {
             // marks the date range that is not used, and the stay dates are left out of the
             // filter.
             DateTime defDate = new DateTime(1753, 1, 1, 12, 0, 0);
+            ReconnectIfNeed();
+            _connection.ConnectionTime = DateTime.Now;
             // The argument order is create from, create to, stay from, stay to.
             // GetReservationsByStayDate uses the same order with the two pairs swapped.
             List<Reservation> reservations = _service.GetReservationList(new Guid(_connection.Guid), createDateFrom, creteDateTo, defDate, defDate, hotelIds, regionIds, paxName);
@@ -513,6 +532,8 @@ namespace FenreRo {
             List<int> regionIds = new List<int> {-1};
 
             DateTime defDate = new DateTime(1753, 1, 1, 12, 0, 0);
+            ReconnectIfNeed();
+            _connection.ConnectionTime = DateTime.Now;
             List<Reservation> reservations = _service.GetReservationList(new Guid(_connection.Guid), defDate, defDate, stayDateFrom, stayDateTo, hotelIds, regionIds, paxName);
 
             return reservations;

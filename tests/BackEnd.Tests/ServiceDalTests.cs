@@ -207,9 +207,18 @@ namespace BackEnd.Tests
         }
 
         [Fact]
+        public void The_finalizer_lets_a_failed_disconnect_pass()
+        {
+            var dal = new ServiceDal("agent", "secret");
+            ((System.ServiceModel.ICommunicationObject) XmlGateFixture.Field(dal, "_service")).Abort();
+
+            typeof(ServiceDal).GetMethod("Finalize", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance).Invoke(dal, null);
+        }
+
+        [Fact]
         public void The_next_call_after_20_idle_minutes_opens_a_new_session()
         {
-            using (var dal = new ServiceDal("agent", "secret"))
+            using (var dal = new ServiceDal(" agent ", "secret"))
             {
                 var connection = (Connection) XmlGateFixture.Field(dal, "_connection");
                 connection.ConnectionTime = DateTime.Now.AddMinutes(-21);
@@ -219,6 +228,19 @@ namespace BackEnd.Tests
                 var renewed = (Connection) XmlGateFixture.Field(dal, "_connection");
                 Assert.NotEqual(connection.Guid, renewed.Guid);
                 Assert.NotEmpty(dal.GetCostOffers(From, 1001));
+
+                // A call that sends the session's token renews it too, with the trimmed login.
+                renewed.ConnectionTime = DateTime.Now.AddMinutes(-21);
+                var reservation = dal.MakeBooking(new List<BookingAvailabilityRequest>
+                {
+                    new BookingAvailabilityRequest
+                    {
+                        PaxList = new List<Pax>(),
+                        BookingServiceList = new List<BookingService> {new BookingService {ServiceId = 1006, Subcode1 = 1, Subcode2 = 1, Subcode3 = 1, Subcode4 = -1, DateFrom = From, DateTo = From.AddDays(1)}}
+                    }
+                });
+                Assert.NotEqual(renewed.Guid, ((Connection) XmlGateFixture.Field(dal, "_connection")).Guid);
+                Assert.Equal("agent", reservation.CreatedBy);
             }
         }
     }
