@@ -28,8 +28,7 @@ namespace ExcelExtract
         // Creates Excel object given a list of rows
         public MemoryStream ExportData(List<Row> rows)
         {
-            // Each call adds a sheet under the same name to the one package, so an instance is
-            // meant for a single export.
+            // The package is released once it is saved, so an instance serves a single export.
             var workSheet = _excel.Workbook.Worksheets.Add(_workSheetName);
 
             if (_widths.Any())
@@ -72,6 +71,7 @@ namespace ExcelExtract
             // SaveAs leaves the stream positioned at its end, so the caller must rewind it before
             // reading.
             _excel.SaveAs(stream);
+            _excel.Dispose();
             // Stream it to the client
             return stream;
         }
