@@ -10,7 +10,7 @@ using static BackEnd.Tests.XmlGateFixture;
 
 namespace BackEnd.Tests
 {
-    /// <summary>The program's windows against the stand-in, under Xvfb. No test reaches a MessageBox.</summary>
+    /// <summary>The program's windows against the stand-in, under Xvfb. A MessageBox blocks, so a test that reaches one closes it with a timer.</summary>
     [Collection("xmlgate")]
     public class FormsTests
     {
@@ -182,7 +182,7 @@ namespace BackEnd.Tests
         }
 
         [Fact]
-        public void Tourist_Save_reads_back_a_birth_day_above_12()
+        public void Tourist_Save_reads_back_a_birth_day_above_12_and_warns_on_an_unreadable_one()
         {
             var pax = new Pax {Id = Guid.NewGuid(), DateOfBirth = new DateTime(1990, 1, 2), SexId = 1};
             var sexes = new List<Sex> {new Sex {Id = 0, Description = "Male"}, new Sex {Id = 1, Description = "Female"}};
@@ -198,6 +198,32 @@ namespace BackEnd.Tests
                 Assert.Equal(new DateTime(1990, 3, 25), tourist.GetSavedData().DateOfBirth);
                 Assert.True(tourist.ValidTourist);
                 Assert.Equal(DialogResult.OK, tourist.DialogResult);
+            }
+
+            // Unreadable text warns and leaves the record and the dialog as they were. The
+            // timer closes the warning, which would otherwise block.
+            pax.FirstName = "Anna";
+            using (var tourist = new Tourist(pax, sexes))
+            using (var timer = new Timer {Interval = 100})
+            {
+                var warned = false;
+                timer.Tick += (sender, e) =>
+                {
+                    var warning = Application.OpenForms.Cast<Form>().FirstOrDefault(x => x.Text == "Warning");
+                    warned |= warning != null;
+                    warning?.Close();
+                };
+                Control<TextBox>(tourist, "txtFirsName").Text = "Eva";
+                Control<TextBox>(tourist, "txtBirthDay").Text = "1990-03-25";
+                timer.Start();
+
+                Raise(tourist, "btnSave_Click");
+
+                Assert.True(warned);
+                Assert.Equal("Anna", pax.FirstName);
+                Assert.Equal(new DateTime(1990, 3, 25), pax.DateOfBirth);
+                Assert.False(tourist.ValidTourist);
+                Assert.Equal(DialogResult.None, tourist.DialogResult);
             }
         }
 
