@@ -120,9 +120,7 @@ namespace FenreRo {
                 // Moves the idle timestamp forward after the reconnect check, so the 20 minute
                 // window is counted from the last call made through this instance.
                 _connection.ConnectionTime = DateTime.Now;
-                IEnumerable<Country> countries = _service.GetCountries();
-
-                return countries.ToList();
+                return _service.GetCountries().ToList();
             }
             catch (Exception ex) {
                 throw new Exception(ex.Message, ex.InnerException);
@@ -159,9 +157,7 @@ namespace FenreRo {
             try {
                 ReconnectIfNeed();
                 _connection.ConnectionTime = DateTime.Now;
-                IEnumerable<Region> regions = _service.GetRegions(countryId);
-
-                return regions.ToList();
+                return _service.GetRegions(countryId).ToList();
             }
             catch (Exception ex) {
                 throw new Exception(ex.Message, ex.InnerException);
@@ -175,9 +171,7 @@ namespace FenreRo {
                 ReconnectIfNeed();
                 _connection.ConnectionTime = DateTime.Now;
                 // The first argument is -1, so cities are matched by region alone.
-                IEnumerable<City> hotels = _service.GetCities(-1, regionId);
-
-                return hotels.ToList();
+                return _service.GetCities(-1, regionId).ToList();
             }
             catch (Exception ex) {
                 throw new Exception(ex.Message, ex.InnerException);
@@ -226,9 +220,7 @@ namespace FenreRo {
                 if (hotelCategoryId < 0) hotelCategoryId = -1;
                 // The filter position chosen by this overload is set and the other positions are
                 // -1. Argument order is country, region, city, category.
-                IEnumerable<Hotel> hotel = _service.GetHotels(-1, -1, cityId, hotelCategoryId);
-
-                return hotel.ToList();
+                return _service.GetHotels(-1, -1, cityId, hotelCategoryId).ToList();
             }
             catch (Exception ex) {
                 throw new Exception(ex.Message, ex.InnerException);
@@ -236,14 +228,13 @@ namespace FenreRo {
         }
 
         /// <summary>
-        /// The parameter is named regions but holds cities. A null list ends up as the generic
-        /// wrapped exception.
+        /// A null list ends up as the generic wrapped exception.
         /// </summary>
-        public List<Hotel> GetHotels(List<City> regions, int hotelCategoryId = -1) {
+        public List<Hotel> GetHotels(List<City> cities, int hotelCategoryId = -1) {
             try {
                 List<Hotel> hotels = new List<Hotel>();
-                foreach (City region in regions) {
-                    hotels.AddRange(GetHotels(region, hotelCategoryId));
+                foreach (City city in cities) {
+                    hotels.AddRange(GetHotels(city, hotelCategoryId));
                 }
 
                 return hotels;
@@ -258,9 +249,7 @@ namespace FenreRo {
                 ReconnectIfNeed();
                 _connection.ConnectionTime = DateTime.Now;
                 if (hotelCategoryId < 0) hotelCategoryId = -1;
-                IEnumerable<Hotel> hotel = _service.GetHotels(region.CountryId, region.Id, -1, hotelCategoryId);
-
-                return hotel.ToList();
+                return _service.GetHotels(region.CountryId, region.Id, -1, hotelCategoryId).ToList();
             }
             catch (Exception ex) {
                 throw new Exception(ex.Message, ex.InnerException);
@@ -310,9 +299,7 @@ namespace FenreRo {
                 ReconnectIfNeed();
                 _connection.ConnectionTime = DateTime.Now;
                 if (hotelCategoryId < 0) hotelCategoryId = -1;
-                IEnumerable<Hotel> hotel = _service.GetHotels(country.Id, -1, -1, hotelCategoryId);
-
-                return hotel.ToList();
+                return _service.GetHotels(country.Id, -1, -1, hotelCategoryId).ToList();
             }
             catch (Exception ex) {
                 throw new Exception(ex.Message, ex.InnerException);
@@ -323,9 +310,7 @@ namespace FenreRo {
             try {
                 ReconnectIfNeed();
                 _connection.ConnectionTime = DateTime.Now;
-                IEnumerable<HotelCategory> categories = _service.GetHotelCategories();
-
-                return categories.ToList();
+                return _service.GetHotelCategories().ToList();
             }
             catch (Exception ex) {
                 throw new Exception(ex.Message, ex.InnerException);
@@ -366,12 +351,10 @@ namespace FenreRo {
                 _connection.ConnectionTime = DateTime.Now;
                 var bookingAvailability = _service.GetBookingAvailability(new Guid(_connection.Guid), new List<BookingAvailabilityRequest> {bar}).ToList();
 
-                HotelInfo hotelInfo = new HotelInfo {
+                return new HotelInfo {
                     Pansions = pansions,
                     BookingAvailability = bookingAvailability
                 };
-
-                return hotelInfo;
             }
             catch (Exception ex) {
                 throw new Exception(ex.Message, ex.InnerException);
@@ -380,8 +363,7 @@ namespace FenreRo {
 
         public List<RoomType> GetRoomTypes(int hotelId) {
             try {
-                List<RoomType> roomTypes = _service.GetRoomTypes(hotelId).ToList();
-                return roomTypes;
+                return _service.GetRoomTypes(hotelId).ToList();
             }
             catch (Exception ex) {
                 throw new Exception(ex.Message, ex.InnerException);
@@ -390,8 +372,7 @@ namespace FenreRo {
 
         public List<RoomCategory> GetRoomCategories(int hotelId) {
             try {
-                List<RoomCategory> roomCategory = _service.GetRoomCategories(hotelId).ToList();
-                return roomCategory;
+                return _service.GetRoomCategories(hotelId).ToList();
             }
             catch (Exception ex) {
                 throw new Exception(ex.Message, ex.InnerException);
@@ -411,8 +392,7 @@ namespace FenreRo {
             try {
                 ReconnectIfNeed();
                 _connection.ConnectionTime = DateTime.Now;
-                Reservation reservation = _service.MakeBooking(new Guid(_connection.Guid), booking);
-                return reservation;
+                return _service.MakeBooking(new Guid(_connection.Guid), booking);
             }
             catch (Exception ex) {
                 throw new Exception(ex.Message, ex.InnerException);
@@ -454,9 +434,7 @@ namespace FenreRo {
                 _connection.ConnectionTime = DateTime.Now;
                 // The service expects category keys before hotel keys, which is the reverse of
                 // this method's parameter order.
-                var response = _service.GetHotelsAvailability(new Guid(_connection.Guid), stayFrom, stayTo, regionKeys, cityKeys, hotelCategoryKeys, hotelKeys, tourists);
-
-                return response;
+                return _service.GetHotelsAvailability(new Guid(_connection.Guid), stayFrom, stayTo, regionKeys, cityKeys, hotelCategoryKeys, hotelKeys, tourists);
             }
             catch (Exception ex) {
                 throw new Exception(ex.Message, ex.InnerException);
@@ -479,8 +457,7 @@ namespace FenreRo {
             try {
                 ReconnectIfNeed();
                 _connection.ConnectionTime = DateTime.Now;
-                List<HotelAvailabilityInfo> response = _service.GetHotelsAvailabilityInfo(new Guid(_connection.Guid), regionIds, cityIds, hotelIds, dateFrom, dateUntil);
-                return response;
+                return _service.GetHotelsAvailabilityInfo(new Guid(_connection.Guid), regionIds, cityIds, hotelIds, dateFrom, dateUntil);
             }
             catch (Exception ex) {
                 if (ex.InnerException != null) throw new Exception(ex.Message, ex.InnerException);
@@ -495,9 +472,7 @@ namespace FenreRo {
         public List<CostOffer> GetCostOffers(DateTime saleDate, int hotelId) {
             ReconnectIfNeed();
             _connection.ConnectionTime = DateTime.Now;
-            var offers = _service.GetCostOffers(new Guid(_connection.Guid), saleDate, hotelId, -1);
-
-            return offers;
+            return _service.GetCostOffers(new Guid(_connection.Guid), saleDate, hotelId, -1);
         }
 
         public CostOfferData GetCostOfferData(int costOfferId) {
@@ -505,14 +480,12 @@ namespace FenreRo {
             ReconnectIfNeed();
             _connection.ConnectionTime = DateTime.Now;
 
-            CostOfferData costOfferData = _service.GetCostOfferData(new Guid(_connection.Guid), costOfferId);
-
-            return costOfferData;
+            return _service.GetCostOfferData(new Guid(_connection.Guid), costOfferId);
         }
 
-        public List<Reservation> GetReservationsByCreateDate(DateTime createDateFrom, DateTime creteDateTo, string paxName = "", List<int> hotelIds = null) {
+        public List<Reservation> GetReservationsByCreateDate(DateTime createDateFrom, DateTime createDateTo, string paxName = "", List<int> hotelIds = null) {
             if (hotelIds == null) { hotelIds = new List<int> {-1}; }
-            List<int> regionIds = new List<int> {-1};
+            List<int> statusIds = new List<int> {-1};
 
             // 1753-01-01 is the earliest date that the SQL Server datetime type accepts. Here it
             // marks the date range that is not used, and the stay dates are left out of the
@@ -522,21 +495,17 @@ namespace FenreRo {
             _connection.ConnectionTime = DateTime.Now;
             // The argument order is create from, create to, stay from, stay to.
             // GetReservationsByStayDate uses the same order with the two pairs swapped.
-            List<Reservation> reservations = _service.GetReservationList(new Guid(_connection.Guid), createDateFrom, creteDateTo, defDate, defDate, hotelIds, regionIds, paxName);
-
-            return reservations;
+            return _service.GetReservationList(new Guid(_connection.Guid), createDateFrom, createDateTo, defDate, defDate, hotelIds, statusIds, paxName);
         }
 
         public List<Reservation> GetReservationsByStayDate(DateTime stayDateFrom, DateTime stayDateTo, string paxName = "", List<int> hotelIds = null) {
             if (hotelIds == null) { hotelIds = new List<int> {-1}; }
-            List<int> regionIds = new List<int> {-1};
+            List<int> statusIds = new List<int> {-1};
 
             DateTime defDate = new DateTime(1753, 1, 1, 12, 0, 0);
             ReconnectIfNeed();
             _connection.ConnectionTime = DateTime.Now;
-            List<Reservation> reservations = _service.GetReservationList(new Guid(_connection.Guid), defDate, defDate, stayDateFrom, stayDateTo, hotelIds, regionIds, paxName);
-
-            return reservations;
+            return _service.GetReservationList(new Guid(_connection.Guid), defDate, defDate, stayDateFrom, stayDateTo, hotelIds, statusIds, paxName);
         }
     }
 }
