@@ -16,7 +16,7 @@ namespace GarsaTec.Froms
         private DataGridView dataGridViewTouristList;
         private DataGridView dataGridViewPrices;
         private DataGridView dgvBooking;
-        private Label lblToursits;
+        private Label lblTourists;
         private Label label1;
         private DataGridViewTextBoxColumn TouristId;
         private DataGridViewTextBoxColumn FirstName;
@@ -36,7 +36,7 @@ namespace GarsaTec.Froms
         private DataGridViewTextBoxColumn From;
         private DataGridViewTextBoxColumn To;
         private DataGridViewTextBoxColumn Price;
-        private DataGridViewTextBoxColumn PriceAnalisys;
+        private DataGridViewTextBoxColumn PriceAnalysis;
         private DataGridViewTextBoxColumn Currency;
         private DataGridViewTextBoxColumn Comments;
         private Label lblBooking;
@@ -50,10 +50,10 @@ namespace GarsaTec.Froms
             // reservation with either list null makes the constructor throw.
             FillPaxes(bookingResponse.PaxList, serviceDal);
             FillServices(bookingResponse.Services);
-            FillBookningInfo(bookingResponse);
+            FillBookingInfo(bookingResponse);
         }
 
-        private void FillBookningInfo(Reservation bookingResponse)
+        private void FillBookingInfo(Reservation bookingResponse)
         {
             var row = (DataGridViewRow) dgvBooking.RowTemplate.Clone();
             if (row != null)
@@ -112,7 +112,7 @@ namespace GarsaTec.Froms
         private void FillPaxes(List<Pax> paxList, ServiceDal serviceDal)
         {
             // The sex list is fetched once for the whole form rather than once per tourist.
-            List<Sex> sexDic = serviceDal.GetSexList();
+            List<Sex> sexList = serviceDal.GetSexList();
 
             foreach (var tourist in paxList)
             {
@@ -121,7 +121,7 @@ namespace GarsaTec.Froms
                 {
                     // When several entries share an Id, the first one wins. An unknown SexId
                     // leaves null, which is shown as an empty cell.
-                    var sex = sexDic.FirstOrDefault(x => x.Id == tourist.SexId);
+                    var sex = sexList.FirstOrDefault(x => x.Id == tourist.SexId);
                     // 0 to 5 gives 6 cells, matching the six tourist columns, the hidden TouristId
                     // among them.
                     for (int x = 0; x <= 5; x++)
@@ -178,7 +178,7 @@ namespace GarsaTec.Froms
             From = new System.Windows.Forms.DataGridViewTextBoxColumn();
             To = new System.Windows.Forms.DataGridViewTextBoxColumn();
             Price = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            PriceAnalisys = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            PriceAnalysis = new System.Windows.Forms.DataGridViewTextBoxColumn();
             Currency = new System.Windows.Forms.DataGridViewTextBoxColumn();
             Comments = new System.Windows.Forms.DataGridViewTextBoxColumn();
             dgvBooking = new System.Windows.Forms.DataGridView();
@@ -189,7 +189,7 @@ namespace GarsaTec.Froms
             CreatedBy = new System.Windows.Forms.DataGridViewTextBoxColumn();
             Tourists = new System.Windows.Forms.DataGridViewTextBoxColumn();
             Services = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            lblToursits = new System.Windows.Forms.Label();
+            lblTourists = new System.Windows.Forms.Label();
             label1 = new System.Windows.Forms.Label();
             lblBooking = new System.Windows.Forms.Label();
             ((System.ComponentModel.ISupportInitialize)(dataGridViewTouristList)).BeginInit();
@@ -271,7 +271,7 @@ namespace GarsaTec.Froms
             From,
             To,
             Price,
-            PriceAnalisys,
+            PriceAnalysis,
             Currency,
             Comments});
             dataGridViewPrices.Location = new System.Drawing.Point(0, 352);
@@ -310,11 +310,11 @@ namespace GarsaTec.Froms
             Price.Name = "Price";
             Price.ReadOnly = true;
             // 
-            // PriceAnalisys
+            // PriceAnalysis
             // 
-            PriceAnalisys.HeaderText = "Price Analisys";
-            PriceAnalisys.Name = "PriceAnalisys";
-            PriceAnalisys.ReadOnly = true;
+            PriceAnalysis.HeaderText = "Price Analisys";
+            PriceAnalysis.Name = "PriceAnalysis";
+            PriceAnalysis.ReadOnly = true;
             // 
             // Currency
             // 
@@ -392,17 +392,17 @@ namespace GarsaTec.Froms
             Services.Name = "Services";
             Services.ReadOnly = true;
             // 
-            // lblToursits
+            // lblTourists
             // 
-            lblToursits.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
+            lblTourists.Anchor = ((System.Windows.Forms.AnchorStyles)(((System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Left)
             | System.Windows.Forms.AnchorStyles.Right)));
-            lblToursits.Font = new System.Drawing.Font("Microsoft Sans Serif", 15.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-            lblToursits.Location = new System.Drawing.Point(0, 128);
-            lblToursits.Name = "lblToursits";
-            lblToursits.Size = new System.Drawing.Size(991, 25);
-            lblToursits.TabIndex = 32;
-            lblToursits.Text = "Tourists";
-            lblToursits.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            lblTourists.Font = new System.Drawing.Font("Microsoft Sans Serif", 15.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            lblTourists.Location = new System.Drawing.Point(0, 128);
+            lblTourists.Name = "lblTourists";
+            lblTourists.Size = new System.Drawing.Size(991, 25);
+            lblTourists.TabIndex = 32;
+            lblTourists.Text = "Tourists";
+            lblTourists.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
             // label1
             // 
@@ -435,7 +435,7 @@ namespace GarsaTec.Froms
             ClientSize = new System.Drawing.Size(988, 530);
             Controls.Add(lblBooking);
             Controls.Add(label1);
-            Controls.Add(lblToursits);
+            Controls.Add(lblTourists);
             Controls.Add(dgvBooking);
             Controls.Add(dataGridViewPrices);
             Controls.Add(dataGridViewTouristList);

@@ -36,7 +36,7 @@ namespace GarsaTec.Froms
             this.dateTimeTo = new System.Windows.Forms.DateTimePicker();
             this.lblFrom = new System.Windows.Forms.Label();
             this.lblTo = new System.Windows.Forms.Label();
-            this.lblToursit = new System.Windows.Forms.Label();
+            this.lblBirthDate = new System.Windows.Forms.Label();
             this.dgvTourists = new System.Windows.Forms.DataGridView();
             this.UserId = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Count = new System.Windows.Forms.DataGridViewTextBoxColumn();
@@ -47,18 +47,18 @@ namespace GarsaTec.Froms
             this.dgvPrices = new System.Windows.Forms.DataGridView();
             this.ServiceId = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Hotel = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.Aviability = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.Availability = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.From = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.To = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Price = new System.Windows.Forms.DataGridViewTextBoxColumn();
-            this.PriceAnalisys = new System.Windows.Forms.DataGridViewTextBoxColumn();
+            this.PriceAnalysis = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.RoomType = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Pansion = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.RoomCategory = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.HotelCategory = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.Accommodation = new System.Windows.Forms.DataGridViewTextBoxColumn();
             this.btnBook = new System.Windows.Forms.Button();
-            this.lblToursits = new System.Windows.Forms.Label();
+            this.lblTourists = new System.Windows.Forms.Label();
             this.btnHotelsAvailability = new System.Windows.Forms.Button();
             this.lstHotelCategory = new System.Windows.Forms.ListBox();
             this.btnUnselectHotelCategory = new System.Windows.Forms.Button();
@@ -265,14 +265,14 @@ namespace GarsaTec.Froms
             this.lblTo.TabIndex = 20;
             this.lblTo.Text = "To";
             // 
-            // lblToursit
+            // lblBirthDate
             // 
-            this.lblToursit.AutoSize = true;
-            this.lblToursit.Location = new System.Drawing.Point(38, 388);
-            this.lblToursit.Name = "lblToursit";
-            this.lblToursit.Size = new System.Drawing.Size(54, 13);
-            this.lblToursit.TabIndex = 22;
-            this.lblToursit.Text = "Birth Date";
+            this.lblBirthDate.AutoSize = true;
+            this.lblBirthDate.Location = new System.Drawing.Point(38, 388);
+            this.lblBirthDate.Name = "lblBirthDate";
+            this.lblBirthDate.Size = new System.Drawing.Size(54, 13);
+            this.lblBirthDate.TabIndex = 22;
+            this.lblBirthDate.Text = "Birth Date";
             // 
             // dgvTourists
             // 
@@ -350,11 +350,11 @@ namespace GarsaTec.Froms
             this.dgvPrices.Columns.AddRange(new System.Windows.Forms.DataGridViewColumn[] {
             this.ServiceId,
             this.Hotel,
-            this.Aviability,
+            this.Availability,
             this.From,
             this.To,
             this.Price,
-            this.PriceAnalisys,
+            this.PriceAnalysis,
             this.RoomType,
             this.Pansion,
             this.RoomCategory,
@@ -381,11 +381,11 @@ namespace GarsaTec.Froms
             this.Hotel.Name = "Hotel";
             this.Hotel.ReadOnly = true;
             // 
-            // Aviability
+            // Availability
             // 
-            this.Aviability.HeaderText = "Aviability";
-            this.Aviability.Name = "Aviability";
-            this.Aviability.ReadOnly = true;
+            this.Availability.HeaderText = "Aviability";
+            this.Availability.Name = "Availability";
+            this.Availability.ReadOnly = true;
             // 
             // From
             // 
@@ -405,11 +405,11 @@ namespace GarsaTec.Froms
             this.Price.Name = "Price";
             this.Price.ReadOnly = true;
             // 
-            // PriceAnalisys
+            // PriceAnalysis
             // 
-            this.PriceAnalisys.HeaderText = "Price Analisys";
-            this.PriceAnalisys.Name = "PriceAnalisys";
-            this.PriceAnalisys.ReadOnly = true;
+            this.PriceAnalysis.HeaderText = "Price Analisys";
+            this.PriceAnalysis.Name = "PriceAnalysis";
+            this.PriceAnalysis.ReadOnly = true;
             // 
             // RoomType
             // 
@@ -454,16 +454,16 @@ namespace GarsaTec.Froms
             this.btnBook.UseVisualStyleBackColor = true;
             this.btnBook.Click += new System.EventHandler(this.btnBook_Click);
             // 
-            // lblToursits
+            // lblTourists
             // 
-            this.lblToursits.AutoSize = true;
-            this.lblToursits.Font = new System.Drawing.Font("Microsoft Sans Serif", 15.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
-            this.lblToursits.Location = new System.Drawing.Point(134, 354);
-            this.lblToursits.Name = "lblToursits";
-            this.lblToursits.Size = new System.Drawing.Size(89, 25);
-            this.lblToursits.TabIndex = 31;
-            this.lblToursits.Text = "Tourists";
-            this.lblToursits.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.lblTourists.AutoSize = true;
+            this.lblTourists.Font = new System.Drawing.Font("Microsoft Sans Serif", 15.25F, System.Drawing.FontStyle.Regular, System.Drawing.GraphicsUnit.Point, ((byte)(204)));
+            this.lblTourists.Location = new System.Drawing.Point(134, 354);
+            this.lblTourists.Name = "lblTourists";
+            this.lblTourists.Size = new System.Drawing.Size(89, 25);
+            this.lblTourists.TabIndex = 31;
+            this.lblTourists.Text = "Tourists";
+            this.lblTourists.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
             // btnHotelsAvailability
             // 
@@ -604,13 +604,13 @@ namespace GarsaTec.Froms
             this.Controls.Add(this.btnUnselectHotelCategory);
             this.Controls.Add(this.lstHotelCategory);
             this.Controls.Add(this.btnHotelsAvailability);
-            this.Controls.Add(this.lblToursits);
+            this.Controls.Add(this.lblTourists);
             this.Controls.Add(this.btnBook);
             this.Controls.Add(this.dgvPrices);
             this.Controls.Add(this.Add);
             this.Controls.Add(this.dateTimeBirthDay);
             this.Controls.Add(this.dgvTourists);
-            this.Controls.Add(this.lblToursit);
+            this.Controls.Add(this.lblBirthDate);
             this.Controls.Add(this.lblTo);
             this.Controls.Add(this.lblFrom);
             this.Controls.Add(this.dateTimeTo);
@@ -653,7 +653,7 @@ namespace GarsaTec.Froms
         private System.Windows.Forms.DateTimePicker dateTimeTo;
         private System.Windows.Forms.Label lblFrom;
         private System.Windows.Forms.Label lblTo;
-        private System.Windows.Forms.Label lblToursit;
+        private System.Windows.Forms.Label lblBirthDate;
         private System.Windows.Forms.DataGridView dgvTourists;
         private System.Windows.Forms.DateTimePicker dateTimeBirthDay;
         private System.Windows.Forms.Button Add;
@@ -666,7 +666,7 @@ namespace GarsaTec.Froms
         private System.Windows.Forms.DataGridViewTextBoxColumn Count;
         private System.Windows.Forms.DataGridViewTextBoxColumn BirthDate;
         private System.Windows.Forms.DataGridViewTextBoxColumn State;
-        private System.Windows.Forms.Label lblToursits;
+        private System.Windows.Forms.Label lblTourists;
         private System.Windows.Forms.Button btnHotelsAvailability;
         private System.Windows.Forms.ListBox lstHotelCategory;
         private System.Windows.Forms.Button btnUnselectHotelCategory;
@@ -677,11 +677,11 @@ namespace GarsaTec.Froms
         private System.Windows.Forms.Label lblHotels;
         private System.Windows.Forms.DataGridViewTextBoxColumn ServiceId;
         private System.Windows.Forms.DataGridViewTextBoxColumn Hotel;
-        private System.Windows.Forms.DataGridViewTextBoxColumn Aviability;
+        private System.Windows.Forms.DataGridViewTextBoxColumn Availability;
         private System.Windows.Forms.DataGridViewTextBoxColumn From;
         private System.Windows.Forms.DataGridViewTextBoxColumn To;
         private System.Windows.Forms.DataGridViewTextBoxColumn Price;
-        private System.Windows.Forms.DataGridViewTextBoxColumn PriceAnalisys;
+        private System.Windows.Forms.DataGridViewTextBoxColumn PriceAnalysis;
         private System.Windows.Forms.DataGridViewTextBoxColumn RoomType;
         private System.Windows.Forms.DataGridViewTextBoxColumn Pansion;
         private System.Windows.Forms.DataGridViewTextBoxColumn RoomCategory;

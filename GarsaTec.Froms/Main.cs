@@ -17,8 +17,8 @@ namespace GarsaTec.Froms
         private List<Region> _regions;
         private List<City> _cities;
         private int _hotelRowIndex;
-        private List<AvailableBookingService> _aviableBookingServices;
-        private List<Pax> _toursits;
+        private List<AvailableBookingService> _availableBookingServices;
+        private List<Pax> _tourists;
         private bool _initData;
         private List<Sex> _sexList;
 
@@ -36,8 +36,8 @@ namespace GarsaTec.Froms
             SetDisplayProperties(cmbRoomTypes);
             SetDisplayProperties(cmbRoomCategories);
             SetDisplayProperties(cmbPansion);
-            _aviableBookingServices = new List<AvailableBookingService>();
-            _toursits = new List<Pax>();
+            _availableBookingServices = new List<AvailableBookingService>();
+            _tourists = new List<Pax>();
             _regions = new List<Region>();
             _cities = new List<City>();
             _service = serviceDal;
@@ -198,8 +198,8 @@ namespace GarsaTec.Froms
                 var city = _cities.FirstOrDefault(x => x.Id == hotel.CityId);
                 if (city == null)
                 {
-                    var regionCity = _service.GetCities(hotel.RegionId);
-                    _cities.AddRange(regionCity);
+                    var regionCities = _service.GetCities(hotel.RegionId);
+                    _cities.AddRange(regionCities);
                     city = _cities.FirstOrDefault(x => x.Id == hotel.CityId);
                 }
 
@@ -225,7 +225,7 @@ namespace GarsaTec.Froms
         /// The search passes on all selected regions, cities, categories and hotel rows, and an
         /// empty hotel list is sent when no row is selected.
         /// </summary>
-        private void GetHotelAviability()
+        private void GetHotelAvailability()
         {
 
             if (lstRegion.SelectedItem == null && lstCity.SelectedItem == null)
@@ -257,7 +257,7 @@ namespace GarsaTec.Froms
             var selectedRow = dgvHotelList.SelectedRows.Cast<DataGridViewRow>().ToList();
             var hotelIds = selectedRow.Select(x => int.Parse(x.Cells[0].Value.ToString())).ToList();
 
-            var response = _service.GetHotelsAvailability(from, to, regions, cities, hotelIds, hotelCategory, _toursits);
+            var response = _service.GetHotelsAvailability(from, to, regions, cities, hotelIds, hotelCategory, _tourists);
 
             var row = (DataGridViewRow)dgvPrices.RowTemplate.Clone();
             AddDataInRow(row, response);
@@ -267,7 +267,7 @@ namespace GarsaTec.Froms
         /// Guards run in order: room type, room category, pansion, then at least one tourist. Each
         /// one warns and stops before any service call.
         /// </summary>
-        private void GetBookingAviablility(int hotelId)
+        private void GetBookingAvailability(int hotelId)
         {
             var roomTypeObject = cmbRoomTypes.SelectedItem;
             var roomCategoryObject = cmbRoomCategories.SelectedItem;
@@ -298,7 +298,7 @@ namespace GarsaTec.Froms
 
             // Reads back the birth-date text written with DtFormat; the parse format must stay
             // identical to the one used when writing cell 2, or ParseExact throws.
-            var childrenAge = dgvTourists.Rows.Cast<DataGridViewRow>().Select(row => DateTime.ParseExact(row.Cells[2].Value.ToString(), DtFormat, CultureInfo.CurrentCulture)).ToList();
+            var touristBirthDays = dgvTourists.Rows.Cast<DataGridViewRow>().Select(row => DateTime.ParseExact(row.Cells[2].Value.ToString(), DtFormat, CultureInfo.CurrentCulture)).ToList();
 
             var roomType = (RoomType)roomTypeObject;
             var roomCategory = (RoomCategory)roomCategoryObject;
@@ -306,7 +306,7 @@ namespace GarsaTec.Froms
             var from = dateTimeFrom.Value.Date;
             var to = dateTimeTo.Value.Date;
 
-            var result = _service.GetHotelInfo(hotelId, roomType.Id, roomCategory.Id, pansion.Id, from, to, childrenAge);
+            var result = _service.GetHotelInfo(hotelId, roomType.Id, roomCategory.Id, pansion.Id, from, to, touristBirthDays);
             foreach (var availabilityResponse in result.BookingAvailability)
             {
                 var row = (DataGridViewRow)dgvPrices.RowTemplate.Clone();
@@ -318,7 +318,7 @@ namespace GarsaTec.Froms
         /// Builds one price-grid row per service in the response, all cloned from a 12-cell
         /// template whose cell order (Id, Hotel, Availability, From, To, Price, Analysis, RoomType,
         /// Pansion, RoomCategory, HotelCategory, Accommodation) must match the dgvPrices columns.
-        /// Every service is also appended to _aviableBookingServices, so CreateRequest can later
+        /// Every service is also appended to _availableBookingServices, so CreateRequest can later
         /// find it by the Guid stored in cell 0.
         /// </summary>
         private void AddDataInRow(DataGridViewRow row, BookingAvailabilityResponse availabilityResponse)
@@ -333,7 +333,7 @@ namespace GarsaTec.Froms
                 // This list is never cleared here, so services accumulate across searches;
                 // CreateRequest relies on it still holding the entries behind every selected price
                 // row.
-                _aviableBookingServices.AddRange(bookingServiceList);
+                _availableBookingServices.AddRange(bookingServiceList);
                 // Re-runs the current location query to resolve hotel titles; hotels outside the
                 // current region/city/category selection show an empty title and empty lookup
                 // columns.
@@ -378,10 +378,10 @@ namespace GarsaTec.Froms
                         newRow.Cells[5].Value = service.Price;
                         newRow.Cells[6].Value = service.PriceAnalysis;
                         newRow.Cells[7].Value = roomType == null ? "" : roomType.Title;
-                        newRow.Cells[8].Value = pansion == null ? "" : pansion.Title; ;
-                        newRow.Cells[9].Value = roomCategory == null ? "" : roomCategory.Title; ;
-                        newRow.Cells[10].Value = hotelCategory == null ? "" : hotelCategory.Title; ;
-                        newRow.Cells[11].Value = accommodationType == null ? "" : accommodationType.Title; ;
+                        newRow.Cells[8].Value = pansion == null ? "" : pansion.Title;
+                        newRow.Cells[9].Value = roomCategory == null ? "" : roomCategory.Title;
+                        newRow.Cells[10].Value = hotelCategory == null ? "" : hotelCategory.Title;
+                        newRow.Cells[11].Value = accommodationType == null ? "" : accommodationType.Title;
                         newTableRows.Add(newRow);
                     }
                 }
@@ -452,7 +452,7 @@ namespace GarsaTec.Froms
 
             var hotelId = row.Cells[0].Value.ToString();
             dgvPrices.Rows.Clear();
-            GetBookingAviablility(int.Parse(hotelId));
+            GetBookingAvailability(int.Parse(hotelId));
         }
 
         private void Add_Click(object sender, EventArgs e)
@@ -468,7 +468,7 @@ namespace GarsaTec.Froms
         /// </summary>
         private void AddTourist(Pax tourist, string state)
         {
-            _toursits.Add(tourist);
+            _tourists.Add(tourist);
             var birthDayString = tourist.DateOfBirth.ToString(DtFormat);
             var newRow = (DataGridViewRow)dgvTourists.RowTemplate.Clone();
             if (dgvTourists.Rows.Count > 0)
@@ -519,9 +519,9 @@ namespace GarsaTec.Froms
                 // filled, a birth date strictly within the last 120 years, and SexId of zero or
                 // more. Tourists added through the Add button have no names, so booking stays
                 // blocked until each is edited.
-                var validTourists = _toursits.Count(x => !string.IsNullOrWhiteSpace(x.FirstName) && !string.IsNullOrWhiteSpace(x.LastName) && !string.IsNullOrWhiteSpace(x.PassportNumber)
+                var validTourists = _tourists.Count(x => !string.IsNullOrWhiteSpace(x.FirstName) && !string.IsNullOrWhiteSpace(x.LastName) && !string.IsNullOrWhiteSpace(x.PassportNumber)
                 && x.DateOfBirth > DateTime.Now.AddYears(-120) && x.DateOfBirth < DateTime.Now && x.SexId >= 0);
-                if (validTourists != _toursits.Count)
+                if (validTourists != _tourists.Count)
                 {
                     MessageBox.Show("Fill all information about tourists", "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                     return;
@@ -540,7 +540,7 @@ namespace GarsaTec.Froms
 
         /// <summary>
         /// Turns the selected price rows into a single booking request: each selected row's hidden
-        /// Guid is looked up in _aviableBookingServices, and every current tourist is attached to
+        /// Guid is looked up in _availableBookingServices, and every current tourist is attached to
         /// every service. Selecting nothing yields a request with an empty service list.
         /// </summary>
         private List<BookingAvailabilityRequest> CreateRequest()
@@ -556,7 +556,7 @@ namespace GarsaTec.Froms
             }
 
             var bookingServices = new List<BookingService>();
-            var availableServices = _aviableBookingServices.Where(x => serviceIds.Contains(x.Id)).ToList();
+            var availableServices = _availableBookingServices.Where(x => serviceIds.Contains(x.Id)).ToList();
 
             foreach (var service in availableServices)
             {
@@ -566,7 +566,7 @@ namespace GarsaTec.Froms
                     DateFrom = service.DateFrom,
                     DateTo = service.DateTo,
                     ServiceId = service.ServiceId,
-                    ServicePax = _toursits.Select(x => x.Id).ToList(),
+                    ServicePax = _tourists.Select(x => x.Id).ToList(),
                     ServiceTypeId = service.ServiceTypeId,
                     Subcode1 = service.Subcode1,
                     Subcode2 = service.Subcode2,
@@ -579,7 +579,7 @@ namespace GarsaTec.Froms
             var requests = new List<BookingAvailabilityRequest>();
             var request = new BookingAvailabilityRequest
             {
-                PaxList = _toursits,
+                PaxList = _tourists,
                 BookingServiceList = bookingServices
             };
             requests.Add(request);
@@ -588,15 +588,14 @@ namespace GarsaTec.Froms
 
         private void dgvTourists_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            var touristId = new Guid();
             if (e.RowIndex < 0)
             {
                 return;
             }
 
             var row = dgvTourists.Rows[e.RowIndex];
-            touristId = new Guid(row.Cells[0].Value.ToString());
-            var tourist = _toursits.FirstOrDefault(x => x.Id == touristId);
+            var touristId = new Guid(row.Cells[0].Value.ToString());
+            var tourist = _tourists.FirstOrDefault(x => x.Id == touristId);
             if (tourist != null)
             {
 
@@ -604,11 +603,11 @@ namespace GarsaTec.Froms
                 var result = touristInfo.ShowDialog();
                 if (result == DialogResult.OK)
                 {
-                    // The edited tourist is removed and the saved copy appended, so _toursits
+                    // The edited tourist is removed and the saved copy appended, so _tourists
                     // order can drift from grid order; rows are matched only by Guid.
-                    _toursits.Remove(tourist);
+                    _tourists.Remove(tourist);
                     var savedTourist = touristInfo.GetSavedData();
-                    _toursits.Add(savedTourist);
+                    _tourists.Add(savedTourist);
                     row.Cells[3].Value = touristInfo.ValidTourist ? "Valid" : "Invalid";
                     row.Cells[2].Value = savedTourist.DateOfBirth.ToString(DtFormat);
                 }
@@ -641,7 +640,7 @@ namespace GarsaTec.Froms
         {
             btnHotelsAvailability.Enabled = false;
             dgvPrices.Rows.Clear();
-            GetHotelAviability();
+            GetHotelAvailability();
             btnHotelsAvailability.Enabled = true;
         }
 
@@ -711,15 +710,14 @@ namespace GarsaTec.Froms
         }
 
         /// <summary>
-        /// Keeps _toursits in step with the grid by removing the tourist whose Guid is in the
+        /// Keeps _tourists in step with the grid by removing the tourist whose Guid is in the
         /// deleted row's hidden cell.
         /// </summary>
         private void dgvTourists_UserDeletingRow(object sender, DataGridViewRowCancelEventArgs e)
         {
-            var touristId = new Guid();
-            touristId = new Guid(e.Row.Cells[0].Value.ToString());
-            var tourist = _toursits.FirstOrDefault(x => x.Id == touristId);
-            _toursits.Remove(tourist);
+            var touristId = new Guid(e.Row.Cells[0].Value.ToString());
+            var tourist = _tourists.FirstOrDefault(x => x.Id == touristId);
+            _tourists.Remove(tourist);
         }
 
         private void dgvPrices_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
@@ -753,8 +751,8 @@ namespace GarsaTec.Froms
                 return;
             }
 
-            var costFrom = new CostOfferFrom(result, hotelSourceInformation, _service);
-            costFrom.Show();
+            var costForm = new CostOfferForm(result, hotelSourceInformation, _service);
+            costForm.Show();
         }
 
         private void btnStopSales_Click(object sender, EventArgs e)

@@ -17,7 +17,7 @@ namespace GarsaTec.Froms
 
         private IContainer components;
         private Label lblFirstName;
-        private TextBox txtFirsName;
+        private TextBox txtFirstName;
         private TextBox txtLastName;
         private Label lblLastName;
         private TextBox txtBirthDay;
@@ -51,30 +51,28 @@ namespace GarsaTec.Froms
             }
             cmbSex.SelectedIndex = 0;
 
+            if (pax.SexId >= 0)
             {
-                if (pax.SexId >= 0)
+                var item = sexList.FirstOrDefault(x => x.Id == pax.SexId);
+                if (item != null)
                 {
-                    var item = sexList.FirstOrDefault(x => x.Id == pax.SexId);
-                    if (item != null)
+                    // ComboBox matches SelectedItem against Items using Equals. This fresh
+                    // instance selects an entry only if ItemStruct compares by value;
+                    // otherwise index 0 stays selected.
+                    cmbSex.SelectedItem = new ItemStruct
                     {
-                        // ComboBox matches SelectedItem against Items using Equals. This fresh
-                        // instance selects an entry only if ItemStruct compares by value;
-                        // otherwise index 0 stays selected.
-                        cmbSex.SelectedItem = new ItemStruct
-                        {
-                            Title = item.Description,
-                            Id = item.Id,
-                        };
-                    }
+                        Title = item.Description,
+                        Id = item.Id,
+                    };
                 }
-
-                txtFirsName.Text = pax.FirstName;
-                txtLastName.Text = pax.LastName;
-                // The birth date is shown in DtFormat, and Save parses it back with the same
-                // format.
-                txtBirthDay.Text = pax.DateOfBirth.ToString(DtFormat);
-                txtPassportNumber.Text = pax.PassportNumber;
             }
+
+            txtFirstName.Text = pax.FirstName;
+            txtLastName.Text = pax.LastName;
+            // The birth date is shown in DtFormat, and Save parses it back with the same
+            // format.
+            txtBirthDay.Text = pax.DateOfBirth.ToString(DtFormat);
+            txtPassportNumber.Text = pax.PassportNumber;
         }
 
         private void btnSave_Click(object sender, EventArgs e)
@@ -88,7 +86,7 @@ namespace GarsaTec.Froms
                 MessageBox.Show("Birth Day must be " + DtFormat, "Warning", MessageBoxButtons.OK, MessageBoxIcon.Warning);
                 return;
             }
-            _pax.FirstName = txtFirsName.Text.Trim();
+            _pax.FirstName = txtFirstName.Text.Trim();
             _pax.LastName = txtLastName.Text;
             _pax.DateOfBirth = birthDay;
             _pax.SexId = ((ItemStruct) cmbSex.SelectedItem).Id;
@@ -132,7 +130,7 @@ namespace GarsaTec.Froms
         {
             var resources = new ComponentResourceManager(typeof(Tourist));
             lblFirstName = new Label();
-            txtFirsName = new TextBox();
+            txtFirstName = new TextBox();
             txtLastName = new TextBox();
             lblLastName = new Label();
             txtBirthDay = new TextBox();
@@ -151,10 +149,10 @@ namespace GarsaTec.Froms
             lblFirstName.TabIndex = 0;
             lblFirstName.Text = "First Name";
 
-            txtFirsName.Location = new Point(117, 10);
-            txtFirsName.Name = "txtFirsName";
-            txtFirsName.Size = new Size(264, 20);
-            txtFirsName.TabIndex = 1;
+            txtFirstName.Location = new Point(117, 10);
+            txtFirstName.Name = "txtFirstName";
+            txtFirstName.Size = new Size(264, 20);
+            txtFirstName.TabIndex = 1;
 
             txtLastName.Location = new Point(117, 36);
             txtLastName.Name = "txtLastName";
@@ -225,7 +223,7 @@ namespace GarsaTec.Froms
             this.Controls.Add(lblBirthDay);
             this.Controls.Add(txtLastName);
             this.Controls.Add(lblLastName);
-            this.Controls.Add(txtFirsName);
+            this.Controls.Add(txtFirstName);
             this.Controls.Add(lblFirstName);
             this.Icon = (Icon)resources.GetObject("$this.Icon");
             this.Name = "Tourist";

@@ -188,7 +188,7 @@ namespace BackEnd.Tests
             var sexes = new List<Sex> {new Sex {Id = 0, Description = "Male"}, new Sex {Id = 1, Description = "Female"}};
             using (var tourist = new Tourist(pax, sexes))
             {
-                Control<TextBox>(tourist, "txtFirsName").Text = "Anna";
+                Control<TextBox>(tourist, "txtFirstName").Text = "Anna";
                 Control<TextBox>(tourist, "txtLastName").Text = "Berg";
                 Control<TextBox>(tourist, "txtPassportNumber").Text = "P123";
                 Control<TextBox>(tourist, "txtBirthDay").Text = "25.03.1990";
@@ -213,7 +213,7 @@ namespace BackEnd.Tests
                     warned |= warning != null;
                     warning?.Close();
                 };
-                Control<TextBox>(tourist, "txtFirsName").Text = "Eva";
+                Control<TextBox>(tourist, "txtFirstName").Text = "Eva";
                 Control<TextBox>(tourist, "txtBirthDay").Text = "1990-03-25";
                 timer.Start();
 
@@ -233,7 +233,7 @@ namespace BackEnd.Tests
             using (var dal = new ServiceDal("agent", "secret"))
             {
                 var offers = dal.GetCostOffers(new DateTime(DateTime.Today.Year + 1, 7, 1), 1005);
-                using (var window = new CostOfferFrom(offers, new List<KeyValuePair<int, string>> {new KeyValuePair<int, string>(1005, "Caldera View")}, dal))
+                using (var window = new CostOfferForm(offers, new List<KeyValuePair<int, string>> {new KeyValuePair<int, string>(1005, "Caldera View")}, dal))
                 {
                     var offerGrid = Control<DataGridView>(window, "dgvCostOffers");
                     Assert.Equal(new[] {"Early booking", "Last minute"}, Column(offerGrid, 2));

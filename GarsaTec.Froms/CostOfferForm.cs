@@ -11,7 +11,7 @@ namespace GarsaTec.Froms
     /// Lists the cost offers of the selected hotels; clicking an offer lists the prices of its
     /// periods.
     /// </summary>
-    public class CostOfferFrom : Form
+    public class CostOfferForm : Form
     {
         private System.ComponentModel.IContainer components = null;
 
@@ -41,7 +41,7 @@ namespace GarsaTec.Froms
         private DataGridViewTextBoxColumn RoomCategory;
         private DataGridViewTextBoxColumn Accommodation;
 
-        public CostOfferFrom(List<CostOffer> costOffers, List<KeyValuePair<int, string>> hotels, ServiceDal serviceDal)
+        public CostOfferForm(List<CostOffer> costOffers, List<KeyValuePair<int, string>> hotels, ServiceDal serviceDal)
         {
             InitializeComponent();
             _service = serviceDal;
@@ -219,7 +219,7 @@ namespace GarsaTec.Froms
             lblPrices.Text = "Prices";
             lblPrices.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
-            // CostOfferFrom
+            // CostOfferForm
             // 
             AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
@@ -228,7 +228,7 @@ namespace GarsaTec.Froms
             Controls.Add(lblCostOffers);
             Controls.Add(dgvPrices);
             Controls.Add(dgvCostOffers);
-            Name = "CostOfferFrom";
+            Name = "CostOfferForm";
             Text = "Cost Offers";
             ((System.ComponentModel.ISupportInitialize)(dgvCostOffers)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(dgvPrices)).EndInit();
