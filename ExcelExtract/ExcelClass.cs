@@ -40,20 +40,20 @@ namespace ExcelExtract
                 }
             }
             // Sheet rows are also 1-based, and each Row takes the next row down.
-            var num = 1;
+            var rowNumber = 1;
             foreach (var row in rows)
             {
                 var cell = 1;
                 foreach (var item in row.Cells)
                 {
-                    using (var exCell = workSheet.Cells[num, cell])
+                    using (var exCell = workSheet.Cells[rowNumber, cell])
                     {
                         if (item is DateTime)
                         {
                             exCell.Style.Numberformat.Format = "dd-MM-yyyy";
                             // Reset datetime object to an actual date-aware excel string
-                            var date1 = (DateTime) item;
-                            exCell.Formula = "=DATE(" + date1.ToString("yyyy,MM,dd") + ")";
+                            var date = (DateTime) item;
+                            exCell.Formula = "=DATE(" + date.ToString("yyyy,MM,dd") + ")";
                         }
 
                         exCell.Value = item;
@@ -65,7 +65,7 @@ namespace ExcelExtract
                 }
 
                 cell = 1;
-                num++;
+                rowNumber++;
             }
             var stream = new MemoryStream();
             // SaveAs leaves the stream positioned at its end, so the caller must rewind it before
